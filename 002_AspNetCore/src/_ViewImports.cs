@@ -1,0 +1,2 @@
+using NwndSpWa;
+using NwndSpWaAPI;
