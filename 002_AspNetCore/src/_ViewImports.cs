@@ -1,2 +1,2 @@
-using NwndSpWa;
-using NwndSpWaAPI;
+global using NwndSpWa;
+global using NwndSpWaAPI;

@@ -1,3 +1,4 @@
+[assembly: Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCore.Pages_Index), @"mvc.1.0.razor-page", @"/Pages/Index.cshtml")]
 namespace AspNetCore {
     #line hidden
     using System;
@@ -81,5 +82,9 @@ namespace AspNetCore {
 
             Write(await Html.PartialAsync("Products/Products_ListMasterDetailSubGridBySupplierID"));
         }
+        [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
+        public IHtmlHelper<Pages_Index> Html { get; private set; }
+        public ViewDataDictionary<Pages_Index> ViewData => (ViewDataDictionary<Pages_Index>)PageContext?.ViewData;
+        public Pages_Index Model => ViewData.Model;
     }
 }

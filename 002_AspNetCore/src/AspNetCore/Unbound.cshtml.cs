@@ -7,6 +7,7 @@ using Microsoft.AspNetCore.Mvc.ViewFeatures;
 using Microsoft.AspNetCore.Razor.Runtime.TagHelpers;
 using Microsoft.AspNetCore.Razor.TagHelpers;
 using NwndSpWaAPI.ViewModels;
+[assembly: Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItem(typeof(AspNetCore.Views_Products_Unbound), "mvc.1.0.view", "/Views/Products/Unbound.cshtml")]
 #pragma warning disable 1591
 
 namespace AspNetCore
