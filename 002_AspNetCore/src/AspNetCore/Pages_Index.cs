@@ -81,6 +81,16 @@ namespace AspNetCore {
             Write(await Html.PartialAsync("Products/Products_ListMasterDetailGridByCategoryID"));
 
             Write(await Html.PartialAsync("Products/Products_ListMasterDetailSubGridBySupplierID"));
+
+            // The sections that are written by the methods of Index.cshtml.cs, in that file's
+            // order, each on a line of its own like the partials above.
+            foreach (Func<Task> section in new Func<Task>[] { Products_ListMasterDetailSubGridByCategoryID,
+                Products_ListBySupplierID, Products_ListByCategoryID, Categories_Unbound, Products_Unbound, Suppliers_Unbound })
+            {
+                WriteLiteral("<p>");
+                await section();
+                WriteLiteral("</p>\n");
+            }
         }
         [global::Microsoft.AspNetCore.Mvc.Razor.Internal.RazorInjectAttribute]
         public IHtmlHelper<Pages_Index> Html { get; private set; }
