@@ -27,8 +27,8 @@ namespace NwndSpWa
         /// </summary>
         private async void SelectAllAsync()
         {
-            // Stays null when the response status is not a success, so the Sort call below throws
-            // in that case.
+            // Stays null when the response status is not a success; the method then returns before
+            // sorting.
             List<Categories> objCategoriesCol = null;
 
             /* Select the Categories objects */
@@ -46,6 +46,11 @@ namespace NwndSpWa
                     // default, so differently cased names leave properties unset.
                     objCategoriesCol = JsonSerializer.Deserialize<List<Categories>>(responseBody);
                 }
+            }
+
+            if (objCategoriesCol == null)
+            {
+                return;
             }
 
             // Sorts ascending by name, then Reverse flips the list, giving descending order; for

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Text.Json;
@@ -22,7 +23,7 @@ namespace NwndSpWa
         /// </summary>
         private async void SelectAllAsync()
         {
-            // Stays null on a non-success status, so the Sort call below throws.
+            // Stays null on a non-success status; the method then returns before sorting.
             List<Products> objProductsCol = null;
 
             /* Select the Products objects */
@@ -35,6 +36,11 @@ namespace NwndSpWa
                     string responseBody = response.Content.ReadAsStringAsync().Result;
                     objProductsCol = JsonSerializer.Deserialize<List<Products>>(responseBody);
                 }
+            }
+
+            if (objProductsCol == null)
+            {
+                return;
             }
 
             // An ascending sort by name followed by Reverse gives descending name order.
@@ -166,9 +172,9 @@ namespace NwndSpWa
             objProducts.SupplierID = 1;
             objProducts.CategoryID = 1;
             objProducts.QuantityPerUnit = "10 boxes x 20 bags";
-            // Convert.ToDecimal parses using the current culture, so a culture whose decimal
-            // separator is not "." reads "18.0000" differently.
-            objProducts.UnitPrice = Convert.ToDecimal("18.0000");
+            // The invariant culture reads "18.0000" the same whatever the current culture's
+            // decimal separator.
+            objProducts.UnitPrice = Convert.ToDecimal("18.0000", CultureInfo.InvariantCulture);
             // The int literal fits the short? property because it is a constant within the short
             // range.
             objProducts.UnitsInStock = 39;
@@ -190,7 +196,7 @@ namespace NwndSpWa
             objProducts.SupplierID = 1;
             objProducts.CategoryID = 1;
             objProducts.QuantityPerUnit = "10 boxes x 20 bags";
-            objProducts.UnitPrice = Convert.ToDecimal("18.0000");
+            objProducts.UnitPrice = Convert.ToDecimal("18.0000", CultureInfo.InvariantCulture);
             objProducts.UnitsInStock = 39;
             objProducts.UnitsOnOrder = 0;
             objProducts.ReorderLevel = 10;
