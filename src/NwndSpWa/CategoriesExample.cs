@@ -172,13 +172,12 @@ namespace NwndSpWa
         /// "10, 10" splits to "10" and " 10"; int.Parse accepts the leading space, so the list is
         /// [10, 10] and holds a duplicate ID.
         /// </summary>
-        private async void DeleteMultpleAsync()
+        private async void DeleteMultipleAsync()
         {
             string ids = "10, 10";
 
             // A blank or non-numeric entry makes int.Parse throw a FormatException.
             List<int> categoryIDList = ids.Split(",").Select(int.Parse).ToList();
-            ;
             await CategoriesBase.DeleteMultipleAsync(categoryIDList);
         }
 

@@ -214,13 +214,12 @@ namespace NwndSpWa
         /// "3168, 3168" parses to [3168, 3168], a duplicate ID, because int.Parse tolerates the
         /// space after the comma.
         /// </summary>
-        private async void DeleteMultpleAsync()
+        private async void DeleteMultipleAsync()
         {
             string ids = "3168, 3168";
 
             // Any blank or non-numeric entry makes int.Parse throw.
             List<int> productIDList = ids.Split(",").Select(int.Parse).ToList();
-            ;
             await ProductsBase.DeleteMultipleAsync(productIDList);
         }
 
